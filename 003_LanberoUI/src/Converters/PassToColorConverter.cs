@@ -1,0 +1,78 @@
+using System;
+using System.Globalization;
+using System.Windows;
+using System.Windows.Data;
+using System.Windows.Media;
+
+namespace Lanbero.UI.Converters
+{
+    /// <summary>
+    /// The brushes are read from application resources when the converter is created, so
+    /// Application.Current must already exist then.
+    /// </summary>
+    public class PassToColorConverter : IMultiValueConverter
+    {
+        public SolidColorBrush Pass { get; set; } = (SolidColorBrush)Application.Current.Resources["Feature_Passed"];
+
+        public SolidColorBrush Cancel { get; set; } = (SolidColorBrush)Application.Current.Resources["Feature_Canceled"];
+
+        public SolidColorBrush Fail { get; set; } = (SolidColorBrush)Application.Current.Resources["Feature_Failed"];
+
+        /// <summary>
+        /// Expects [pass, canceled], both bool. Anything else gives UnsetValue.
+        /// </summary>
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
+        {
+            if (values == null)
+            {
+                return DependencyProperty.UnsetValue;
+            }
+
+            if (values.Length != 2)
+            {
+                return DependencyProperty.UnsetValue;
+            }
+
+            object passObj = values[0];
+            bool pass;
+
+            if (passObj is bool p)
+            {
+                pass = p;
+            }
+            else
+            {
+                return DependencyProperty.UnsetValue;
+            }
+
+            passObj = values[1];
+            bool canceled;
+
+            if (passObj is bool c)
+            {
+                canceled = c;
+            }
+            else
+            {
+                return DependencyProperty.UnsetValue;
+            }
+
+            if (pass && !canceled)
+            {
+                return Pass;
+            }
+
+            if (!pass && !canceled)
+            {
+                return Cancel;
+            }
+
+            return Fail;
+        }
+
+        public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)
+        {
+            throw new NotImplementedException();
+        }
+    }
+}

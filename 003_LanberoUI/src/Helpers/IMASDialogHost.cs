@@ -1,0 +1,12 @@
+using System.Threading.Tasks;
+using MaterialDesignThemes.Wpf;
+namespace Lanbero.UI.Helpers
+{
+    public class IMASDialogHost : IDialogHost
+    {
+        /// <summary>
+        /// Thin wrapper around the static DialogHost.Show so callers can substitute a test double.
+        /// </summary>
+        public Task<object> Show(object content) => MaterialDesignThemes.Wpf.DialogHost.Show(content);
+    }
+}
