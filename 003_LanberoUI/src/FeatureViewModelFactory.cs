@@ -1,12 +1,6 @@
 using Lanbero.UI.Features;
 using Lanbero.UI.Helpers;
 using Lanbero.UI.Settings;
-using Lanbero.UI.Settings.AcceptableList;
-using Lanbero.UI.Settings.Peripheral;
-using Lanbero.UI.Settings.Starter;
-using Lanbero.UI.ViewModels;
-using Lanbero.UI.ViewModels.Dialogs;
-using Lanbero.UI.Settings.Device;
 using Unity;
 
 namespace Lanbero.UI

@@ -1,4 +1,3 @@
-using Lanbero.UI.ViewModels;
 using Lanbero.UI.Helpers;
 using Unity;
 

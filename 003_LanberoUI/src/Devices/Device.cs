@@ -1,5 +1,3 @@
-using Interfaces;
-
 using Microsoft.Extensions.Logging;
 
 using Prism.Events;

@@ -5,6 +5,7 @@ using Lanbero.UI.Helpers;
 using Lanbero.UI.Properties;
 namespace Lanbero.UI.Helpers
 {
+    using Settings = Lanbero.UI.Properties.Settings;
     public class LocaleText : NotifyBase
     {
         private readonly string LANGUAGE_SETTING = "Language";

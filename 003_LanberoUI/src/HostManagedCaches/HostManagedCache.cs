@@ -1,4 +1,3 @@
-using Interfaces;
 using ManagedTDK;
 using Microsoft.Extensions.Logging;
 using Prism.Events;
@@ -13,7 +12,7 @@ namespace Lanbero.UI.HostManagedCaches
     {
         public HostManagedCache(IDevice device,
            IEventAggregator eventAggregator,
-           ILogger<HostManagedCache> logger) : base(device, new ManagedTDK.HostManagedCache((Device)device.LegacyDevice, false), eventAggregator, logger, false) { }
+           ILogger<HostManagedCache> logger) : base(device, new ManagedTDK.HostManagedCache((ManagedTDK.Device)device.LegacyDevice, false), eventAggregator, logger, false) { }
         /// <summary>
         /// Reads and writes straight through to the legacy feature. The view model sets it and then
         /// calls Run to apply it.

@@ -1,4 +1,3 @@
-using Interfaces;
 using Microsoft.Extensions.Logging;
 using MvvmHelpers.Commands;
 using MvvmHelpers.Interfaces;

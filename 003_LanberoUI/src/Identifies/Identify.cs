@@ -18,7 +18,7 @@ namespace Lanbero.UI.Identifies
         /// The identify fields and their values for this feature.
         /// </summary>
         public ICollection<IIdentifyField> Fields { get; } = new ObservableCollection<IIdentifyField>();
-        public Identify(IDevice device, IEventAggregator eventAggregator, ILogger<Identify> logger) : base(device, new ManagedTDK.Identify((Device)device.LegacyDevice, false), eventAggregator, logger, false) { }
+        public Identify(Devices.IDevice device, IEventAggregator eventAggregator, ILogger<Identify> logger) : base(device, new ManagedTDK.Identify((ManagedTDK.Device)device.LegacyDevice, false), eventAggregator, logger, false) { }
         public override async Task Run()
         {
             // A second Run while one is active returns at once, without raising events or clearing

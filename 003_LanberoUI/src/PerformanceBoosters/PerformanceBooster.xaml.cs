@@ -1,11 +1,7 @@
-using Interfaces;
 using ManagedTDK;
 using Microsoft.Extensions.Logging;
 using MvvmHelpers;
 using Prism.Commands;
-using Prism.Ioc;
-using Prism.Mvvm;
-using Prism.Regions;
 using Prism.Events;
 using Lanbero.UI.Devices;
 using Lanbero.UI.Features;

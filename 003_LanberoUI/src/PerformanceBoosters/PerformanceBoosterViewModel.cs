@@ -1,4 +1,3 @@
-using Interfaces;
 using Prism.Commands;
 using MvvmHelpers.Commands;
 using Lanbero.UI.Devices;
