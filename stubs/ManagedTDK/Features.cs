@@ -51,6 +51,7 @@ namespace ManagedTDK
 			{
 				Passed = false;
 				StatusCode = 5;
+				Enabled = (bool?)cache?.Attribute("Enabled") ?? false;
 				return;
 			}
 			Passed = true;

@@ -41,7 +41,7 @@ namespace Lanbero.Tests
     <Device PartitionLetter='E' PartitionFileSystem='FAT32' PartitionSize='1000' PartitionFreeSpace='100' />
   </Device>
   <Device Lanbero='true' Product='EchoHarbor' ModelNumber='EH-1' SerialNumber='EH'><Cache Enabled='false' RestartNeeded='true' /></Device>
-  <Device Lanbero='true' Product='EchoHarbor' ModelNumber='EH-2' SerialNumber='EH2'><Cache Enabled='true' Refused='true' /></Device>
+  <Device Lanbero='true' Product='EchoHarbor' ModelNumber='EH-2' SerialNumber='EH2'><Cache Enabled='true' Refused='true' /><Unreadable At='95' /></Device>
 </Drives>";
 
         public static IUnityContainer Start(string drives = Drives, ILoggerFactory loggerFactory = null)

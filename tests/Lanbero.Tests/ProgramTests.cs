@@ -53,11 +53,12 @@ namespace Lanbero.Tests
             var devices = await container.Scan();
             var old = devices[1];
 
-            var first = devices.Scan();
-            var second = devices.Scan();
-            Assert.True(second.IsCompleted);
-            await first;
+            devices.IsScanning = true;
+            Assert.True(devices.Scan().IsCompleted);
+            Assert.Same(old, devices[1]);
+            devices.IsScanning = false;
 
+            await devices.Scan();
             Assert.Empty(old.Features);
             Assert.Equal(4, devices.Count);
             Assert.Same(devices[1], boosters.ViewModels.Single().Device);
