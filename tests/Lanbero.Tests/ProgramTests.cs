@@ -71,7 +71,7 @@ namespace Lanbero.Tests
         }
 
         [Fact]
-        public void SavedLanguageWinsElseEnglishWhenNoResourcesForTheUICulture()
+        public void SavedLanguageWinsElseEnglishAndStatusTextsComeFromResources()
         {
             var settings = Lanbero.UI.Properties.Settings.Default;
             var saved = settings.Language;
@@ -87,6 +87,7 @@ namespace Lanbero.Tests
                 Assert.Equal("en", text.CurrentCulture.Name);
                 Assert.Equal("en", settings.Language);
                 Assert.Equal("Refresh", text["Refresh"]);
+                Assert.Equal("Unknown status.", new Status(99, 1).Message);
             }
             finally
             {

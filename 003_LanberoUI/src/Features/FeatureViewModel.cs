@@ -10,7 +10,7 @@ namespace Lanbero.UI.Features
     /// Binds one device's feature F to its view, with one view model for each RAID member that has
     /// the feature.
     /// </summary>
-    public abstract class FeatureViewModel<F, VM> : NotifyBase, IFeatureViewModel<F, VM> where VM : class
+    public abstract class FeatureViewModel<F, VM> : NotifyBase, IFeatureViewModel<F, VM>
     {
         protected FeatureViewModel(IDevice device, F feature, IFeatureViewModelFactory<F, VM> featureViewModelFactory)
         {

@@ -14,7 +14,7 @@ namespace Lanbero.UI.Features
     /// Holds one view model per device of the list that the filter accepts, kept in step with the
     /// list; Selected follows the list's selected device.
     /// </summary>
-    public abstract class FeatureViewModelContainer<F, VM> : NotifyBase where VM : class, IFeatureViewModel<F, VM>
+    public abstract class FeatureViewModelContainer<F, VM> : NotifyBase where VM : IFeatureViewModel<F, VM>
     {
         private readonly IDeviceList devices;
         private readonly IFeatureViewModelFactory<F, VM> featureViewModelFactory;

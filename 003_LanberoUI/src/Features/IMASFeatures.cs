@@ -16,8 +16,8 @@ namespace Lanbero.UI.Features
     {
         public static IEnumerable<Category> Categories { get; } = new[]
         {
-            new Category(FeatureCategory.Details, typeof(IIdentify)),
-            new Category(FeatureCategory.Management, typeof(IHostManagedCache), typeof(IPerformanceBooster), typeof(IDiagnosticScan)),
+            new Category(typeof(IIdentify)),
+            new Category(typeof(IHostManagedCache), typeof(IPerformanceBooster), typeof(IDiagnosticScan)),
         };
 
         public static bool IsLanbero(IDevice device) => device.Lanbero;
@@ -31,13 +31,10 @@ namespace Lanbero.UI.Features
 
         public class Category
         {
-            public Category(FeatureCategory name, params Type[] featureTypes)
+            public Category(params Type[] featureTypes)
             {
-                Name = name;
                 SupportedFeatures = Array.ConvertAll(featureTypes, t => new SupportedFeature(t));
             }
-
-            public FeatureCategory Name { get; }
 
             public IEnumerable<SupportedFeature> SupportedFeatures { get; }
         }
