@@ -60,7 +60,7 @@ namespace Lanbero.UI.Converters
             (var totalValue, string totalType) = ConvertBytes(totalBytes);
 
             // The key joins both units. For example, 500 GB used of 2 TB gives "FreeSpaceGBTB".
-            return string.Format(LocaleText.Instance["FreeSpace" + usedType + totalType], usedValue, totalValue);
+            return string.Format(cultureInfo, LocaleText.Instance["FreeSpace" + usedType + totalType], usedValue, totalValue);
         }
 
         /// <summary>

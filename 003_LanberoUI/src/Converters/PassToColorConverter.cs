@@ -64,10 +64,10 @@ namespace Lanbero.UI.Converters
 
             if (!pass && !canceled)
             {
-                return Cancel;
+                return Fail;
             }
 
-            return Fail;
+            return Cancel;
         }
 
         public object[] ConvertBack(object value, Type[] targetTypes, object parameter, CultureInfo culture)

@@ -28,7 +28,7 @@ namespace Lanbero.UI.Helpers
             var result = true;
             await Task.Run(() =>
             {
-                var process = processFactory.Create(Path.Combine(path, "sst.exe"), "show -o " + outputFormat + " " + options);
+                using var process = processFactory.Create(Path.Combine(path, "sst.exe"), "show -o " + outputFormat + " " + options);
                 try
                 {
                     process.Start();
