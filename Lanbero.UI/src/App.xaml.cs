@@ -19,7 +19,7 @@ namespace Lanbero.UI
             base.OnStartup(e);
             var container = ContainerSetup.RegisterTypes(new UnityContainer(), LoggerFactory.Create(builder => builder.SetMinimumLevel(LogLevel.Debug).AddDebug()));
             container.RegisterType<IFileDialogService, FileDialogService>();
-            container.RegisterType<IDialogHost, IMASDialogHost>();
+            container.RegisterType<IDialogHost, MASDialogHost>();
             container.RegisterType<IPrompt, Prompt<Identifies.WarningPrompt>>(PromptNames.Identify);
             container.RegisterType<IPrompt, Prompt<HostManagedCaches.WarningPrompt>>(PromptNames.HostManagedCache);
             container.RegisterType<IPrompt, Prompt<PerformanceBoosters.WarningPrompt>>(PromptNames.PerformanceBooster);

@@ -61,7 +61,7 @@ namespace Lanbero.UI.Devices
 
             // One feature is created per supported feature in every category, with this device as
             // its owner, before anything is logged.
-            foreach (var category in IMASFeatures.Categories)
+            foreach (var category in MASFeatures.Categories)
             {
                 foreach (var feature in category.SupportedFeatures)
                 {

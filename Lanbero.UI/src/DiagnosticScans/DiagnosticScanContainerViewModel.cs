@@ -9,10 +9,10 @@ namespace Lanbero.UI.DiagnosticScans
     public class DiagnosticScanContainerViewModel : FeatureViewModelContainer<IDiagnosticScan, DiagnosticScanViewModel>
     {
         /// <summary>
-        /// Only devices accepted by IMASFeatures.IsLanbero get a diagnostic scan view model.
+        /// Only devices accepted by MASFeatures.IsLanbero get a diagnostic scan view model.
         /// </summary>
         public DiagnosticScanContainerViewModel(IDeviceList devices, IFeatureViewModelFactory<IDiagnosticScan, DiagnosticScanViewModel> featureViewModelFactory, ILogger<DiagnosticScanContainerViewModel> logger)
-            : base(devices, featureViewModelFactory, logger, d => IMASFeatures.IsLanbero(d))
+            : base(devices, featureViewModelFactory, logger, d => MASFeatures.IsLanbero(d))
         {
         }
     }

@@ -2,7 +2,7 @@ using Microsoft.Extensions.Logging;
 using Lanbero.UI.Devices;
 using Lanbero.UI.Features;
 using Lanbero.UI.Helpers;
-using static Lanbero.UI.Features.IMASFeatures;
+using static Lanbero.UI.Features.MASFeatures;
 namespace Lanbero.UI.HostManagedCaches
 {
     /// <summary>

@@ -7,7 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Input;
-using static Lanbero.UI.Features.IMASFeatures;
+using static Lanbero.UI.Features.MASFeatures;
 namespace Lanbero.UI.Identifies
 {
     /// <summary>

@@ -8,11 +8,11 @@ namespace Lanbero.UI.PerformanceBoosters
     public class PerformanceBoosterContainerViewModel : FeatureViewModelContainer<IPerformanceBooster, PerformanceBoosterViewModel>
     {
         /// <summary>
-        /// IMASFeatures.IsLanberoSMI is handed to the base as the device filter, so only matching
+        /// MASFeatures.IsLanberoSMI is handed to the base as the device filter, so only matching
         /// drives get a booster view model.
         /// </summary>
         public PerformanceBoosterContainerViewModel(IDeviceList devices, IFeatureViewModelFactory<IPerformanceBooster, PerformanceBoosterViewModel>  featureViewModelFactory, ILogger<PerformanceBoosterContainerViewModel> logger) :
-            base(devices, featureViewModelFactory, logger, IMASFeatures.IsLanberoSMI)
+            base(devices, featureViewModelFactory, logger, MASFeatures.IsLanberoSMI)
         {
         }
     }

@@ -12,7 +12,7 @@ namespace Lanbero.UI.Features
     /// <summary>
     /// The features that every device gets, by category, and the rules for which drives show them.
     /// </summary>
-    public static class IMASFeatures
+    public static class MASFeatures
     {
         public static IEnumerable<Category> Categories { get; } = new[]
         {

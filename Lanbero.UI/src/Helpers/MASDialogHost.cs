@@ -2,7 +2,7 @@ using System.Threading.Tasks;
 using MaterialDesignThemes.Wpf;
 namespace Lanbero.UI.Helpers
 {
-    public class IMASDialogHost : IDialogHost
+    public class MASDialogHost : IDialogHost
     {
         /// <summary>
         /// Thin wrapper around the static DialogHost.Show so callers can substitute a test double.
