@@ -26,13 +26,12 @@ namespace Lanbero.UI
             // The first matching capability in enumeration order wins; later ones of the same type
             // are ignored.
             foreach (var f in device.Features)
-                if (f is F)
+                if (f is F feature)
                 {
-                    F f0 = (F)f;
                     // Override names must match the constructor parameter names of VM, or the
                     // container will not apply them.
                     return unityContainer.Resolve<VM>(new Unity.Resolution.ParameterOverride("device", device),
-                                                        new Unity.Resolution.ParameterOverride("feature", f0));
+                                                        new Unity.Resolution.ParameterOverride("feature", feature));
                 }
 
             // With no matching capability the result is default(VM), which is null for reference

@@ -72,7 +72,7 @@ namespace Lanbero.UI.Converters
         {
             double kb = 1024;
 
-            double value = ((double)bytes / kb) / kb;
+            double value = bytes / kb / kb;
 
             string type;
 

@@ -10,20 +10,16 @@ namespace Lanbero.UI.Converters
     /// </summary>
     public class GreaterThanEqualConverter : IMultiValueConverter
     {
-        public object Convert(object[] values, Type targetTypes, object parameter, CultureInfo culture)
+        public object Convert(object[] values, Type targetType, object parameter, CultureInfo culture)
         {
             if (values == null || values.Length < 2)
             {
                 return false;
             }
 
-            object valueObj1 = values[0];
-
-            if (valueObj1 is double value1)
+            if (values[0] is double value1)
             {
-                object valueObj2 = values[1];
-
-                if (valueObj2 is double value2)
+                if (values[1] is double value2)
                 {
                     return value1 >= value2;
                 }

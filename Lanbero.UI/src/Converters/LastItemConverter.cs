@@ -42,9 +42,7 @@ namespace Lanbero.UI.Converters
                 return DependencyProperty.UnsetValue;
             }
 
-            object indexObj = values[2];
-
-            if (!(indexObj is int index))
+            if (!(values[2] is int))
             {
                 return DependencyProperty.UnsetValue;
             }

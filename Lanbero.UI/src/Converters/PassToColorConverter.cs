@@ -33,26 +33,12 @@ namespace Lanbero.UI.Converters
                 return DependencyProperty.UnsetValue;
             }
 
-            object passObj = values[0];
-            bool pass;
-
-            if (passObj is bool p)
-            {
-                pass = p;
-            }
-            else
+            if (!(values[0] is bool pass))
             {
                 return DependencyProperty.UnsetValue;
             }
 
-            passObj = values[1];
-            bool canceled;
-
-            if (passObj is bool c)
-            {
-                canceled = c;
-            }
-            else
+            if (!(values[1] is bool canceled))
             {
                 return DependencyProperty.UnsetValue;
             }

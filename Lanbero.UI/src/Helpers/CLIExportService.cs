@@ -21,7 +21,7 @@ namespace Lanbero.UI.Helpers
         {
             // The CLI takes "nvmxml" for XML output; every other format is passed by its enum name
             // as is.
-            var outputFormat = format == Format.xml ? $"nvmxml" : $"{format}";
+            var outputFormat = format == Format.xml ? "nvmxml" : format.ToString();
             // sst.exe is looked up next to this assembly, not in the working directory.
             var assemblyLocation = Assembly.GetExecutingAssembly().Location;
             var path = Path.GetDirectoryName(assemblyLocation);

@@ -11,23 +11,22 @@ namespace Lanbero.UI.Helpers
         public FileDialogService() => Path = "";
         public bool ShowDialog(string filter = "", string initialDirectory = "")
         {
-            var initial = initialDirectory;
-            var openFileDialog = new SaveFileDialog();
+            var saveFileDialog = new SaveFileDialog();
             if (!string.IsNullOrEmpty(filter))
             {
-                openFileDialog.Filter = filter;
+                saveFileDialog.Filter = filter;
             }
             // A given initial path stays in Path even if the dialog is cancelled, and its folder
             // becomes the starting directory.
-            if (!string.IsNullOrEmpty(initial))
+            if (!string.IsNullOrEmpty(initialDirectory))
             {
                 Path = initialDirectory;
-                openFileDialog.InitialDirectory = System.IO.Path.GetDirectoryName(initial);
+                saveFileDialog.InitialDirectory = System.IO.Path.GetDirectoryName(initialDirectory);
             }
             // A null result, closed without a choice, counts as cancel.
-            if (openFileDialog.ShowDialog().GetValueOrDefault())
+            if (saveFileDialog.ShowDialog().GetValueOrDefault())
             {
-                Path = openFileDialog.FileName;
+                Path = saveFileDialog.FileName;
                 return true;
             }
             return false;

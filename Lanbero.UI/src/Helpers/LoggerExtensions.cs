@@ -20,8 +20,7 @@ namespace Lanbero.UI.Helpers
             PropertyInfo[] properties = obj.GetType().GetProperties();
             foreach (var property in properties)
             {
-                var attributes = Attribute.IsDefined(property, typeof(LogAttribute));
-                if (attributes == true)
+                if (Attribute.IsDefined(property, typeof(LogAttribute)))
                 {
                     logger.LogDebug($"{prepend}{property.Name} = {property.GetValue(obj)}");
                 }
@@ -37,9 +36,8 @@ namespace Lanbero.UI.Helpers
             // propertyName defaults to the calling member's name, so a call from a property setter
             // logs that same property without naming it.
             PropertyInfo property = obj.GetType().GetProperty(propertyName);
-            var attributes = Attribute.IsDefined(property, typeof(LogAttribute));
             // Properties not marked with LogAttribute produce no log line.
-            if (attributes == false)
+            if (!Attribute.IsDefined(property, typeof(LogAttribute)))
             {
                 return;
             }

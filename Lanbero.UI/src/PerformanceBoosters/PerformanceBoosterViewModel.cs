@@ -14,7 +14,7 @@ namespace Lanbero.UI.PerformanceBoosters
     {
         public PerformanceBoosterViewModel(IDevice device,
                                            IPerformanceBooster feature,
-                                           [Dependency("PerformanceBooster")] IPrompt warningPrompt,
+                                           [Dependency(nameof(PerformanceBooster))] IPrompt warningPrompt,
                                            ILogger<PerformanceBoosterViewModel> logger,
                                            IFeatureViewModelFactory<IPerformanceBooster, PerformanceBoosterViewModel> featureViewModelFactory) : 
             base(device, feature, featureViewModelFactory)
