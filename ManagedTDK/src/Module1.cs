@@ -340,17 +340,16 @@ internal partial class Module1
 		string text = "Model: " + device.ModelNumber + "\n";
 		text = text + "Serial: " + device.SerialNumber + "\n";
 		text = text + "Firmware: " + device.Firmware + "\n";
-		text = text + "Lanbero: " + (object)device.Lanbero + "\n";
+		text = text + "Lanbero: " + device.Lanbero + "\n";
 		// Partition lines are written only when the drive has a letter and the free space is not
 		// -1, so drives with no partition data skip the whole block.
 		if (device.PartitionLetter != "" && device.PartitionFreeSpace != -1)
 		{
 			// Converts bytes to GiB by dividing by 1024 three times; 536870912000 bytes gives
 			// 500.00 with the "f" format, which keeps two decimals.
-			double num = (double)device.PartitionFreeSpace * 1.0 / 1024.0 / 1024.0 / 1024.0;
-			double num2 = (double)device.PartitionSize * 1.0 / 1024.0 / 1024.0 / 1024.0;
-			string text2 = text;
-			text = text2 + "Partition Letter: " + device.PartitionLetter + "\n";
+			double num = device.PartitionFreeSpace / 1024.0 / 1024.0 / 1024.0;
+			double num2 = device.PartitionSize / 1024.0 / 1024.0 / 1024.0;
+			text = text + "Partition Letter: " + device.PartitionLetter + "\n";
 			text = text + "Partition Filesystem: " + device.PartitionFileSystem + "\n";
 			// The "f" format follows the current culture, so the decimal separator can be a comma
 			// on some systems.
@@ -626,7 +625,7 @@ internal partial class Module1
 	internal static unsafe DiagnosticScan hfo(ajk* a)
 	{
 		// The first 8 bytes hold a GCHandle made by hfq, and they must not be zero here.
-		IntPtr handle = (IntPtr)(nint)(*(long*)a);
+		IntPtr handle = (IntPtr)(*(long*)a);
 		GCHandle gCHandle = (GCHandle)handle;
 		return (DiagnosticScan)gCHandle.Target;
 	}
@@ -635,7 +634,7 @@ internal partial class Module1
 	[SecurityCritical]
 	internal static unsafe void hfp(ajk* a)
 	{
-		IntPtr handle = (IntPtr)(nint)(*(long*)a);
+		IntPtr handle = (IntPtr)(*(long*)a);
 		GCHandle gCHandle = (GCHandle)handle;
 		// Freeing the handle lets the managed DiagnosticScan be collected. Zeroing the slot
 		// afterwards marks it empty, so it cannot be freed twice.
@@ -647,9 +646,7 @@ internal partial class Module1
 	{
 		// Allocates a normal GCHandle, which keeps the object alive until hfp frees it; the
 		// handle's value is stored as a raw 64-bit word.
-		IntPtr value = (IntPtr)GCHandle.Alloc(t);
-		void* ptr = value.ToPointer();
-		*(long*)a = (long)ptr;
+		*(long*)a = (long)(IntPtr)GCHandle.Alloc(t);
 		return a;
 	}
 
@@ -673,7 +670,7 @@ internal partial class Module1
 	[SecuritySafeCritical]
 	internal static unsafe FirmwareUpdate hjd(ajv* a)
 	{
-		IntPtr handle = (IntPtr)(nint)(*(long*)a);
+		IntPtr handle = (IntPtr)(*(long*)a);
 		GCHandle gCHandle = (GCHandle)handle;
 		return (FirmwareUpdate)gCHandle.Target;
 	}
@@ -684,7 +681,7 @@ internal partial class Module1
 	{
 		// Frees the GCHandle set by hjf and zeroes the slot, so the holder no longer points at the
 		// object.
-		IntPtr handle = (IntPtr)(nint)(*(long*)a);
+		IntPtr handle = (IntPtr)(*(long*)a);
 		GCHandle gCHandle = (GCHandle)handle;
 		gCHandle.Free();
 		*(long*)a = 0L;
@@ -692,9 +689,7 @@ internal partial class Module1
 
 	internal static unsafe ajv* hjf(ajv* a, FirmwareUpdate t)
 	{
-		IntPtr value = (IntPtr)GCHandle.Alloc(t);
-		void* ptr = value.ToPointer();
-		*(long*)a = (long)ptr;
+		*(long*)a = (long)(IntPtr)GCHandle.Alloc(t);
 		return a;
 	}
 
@@ -810,7 +805,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool hoq(ali* a, ali* _Right)
 	{
-		return (*(long*)a == *(long*)_Right) ? false : true;
+		return *(long*)a != *(long*)_Right;
 	}
 
 	internal static unsafe alh* hos(alj* a, alh* b)
@@ -1098,7 +1093,7 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool hyj(apc* a, apc* _Right)
 	{
-		return (*(long*)a == *(long*)_Right) ? false : true;
+		return *(long*)a != *(long*)_Right;
 	}
 
 	internal static unsafe hv* hyl(apd* a)
@@ -1109,13 +1104,13 @@ internal partial class Module1
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool hym(ape* a, ape* _Right)
 	{
-		return (*(long*)a == *(long*)_Right) ? false : true;
+		return *(long*)a != *(long*)_Right;
 	}
 
 	[return: MarshalAs(UnmanagedType.U1)]
 	internal static unsafe bool hyn(hv* a)
 	{
-		return ((*(long*)a == 0) ? 0u : 1u) != 0;
+		return *(long*)a != 0;
 	}
 
 	internal static unsafe XmlObject* hyo(hv* a)
