@@ -24,19 +24,19 @@ using tdk.features.smart;
 internal partial class Module1
 {
 	/// <summary>
-	/// Gets storage for _Count items of 32 bytes each. Counts above 0x7FFFFFFFFFFFFFF go to gfr,
-	/// because multiplying them by 32 would overflow 64 bits.
+	/// Gets storage for _Count items of 32 bytes each. Counts above 0x7FFFFFFFFFFFFFF go to
+	/// ThrowLengthError, because multiplying them by 32 would overflow 64 bits.
 	/// </summary>
-	internal static unsafe gf* gtw(ls* a, ulong _Count)
+	internal static unsafe gf* Allocate(ls* a, ulong _Count)
 	{
 		if (_Count > 0x7FFFFFFFFFFFFFF)
-			gfr();
+			ThrowLengthError();
 		ulong num = _Count * 32;
 		void* ptr;
-		// Requests of 4096 bytes or more go to gfs and smaller ones go to new. A count of zero
-		// returns null and allocates nothing.
+		// Requests of 4096 bytes or more go to AllocateLarge and smaller ones go to new. A count of
+		// zero returns null and allocates nothing.
 		if (num >= 4096)
-			ptr = gfs(num);
+			ptr = AllocateLarge(num);
 		else if (num != 0)
 		{
 			ptr = @new(num);
@@ -249,13 +249,13 @@ internal partial class Module1
 	}
 
 	/// <summary>
-	/// Returns the byte size of _Count 4-byte items, calling gfr first when the product would not
-	/// fit in 64 bits. For example, 10 gives 40.
+	/// Returns the byte size of _Count 4-byte items, calling ThrowLengthError first when the product
+	/// would not fit in 64 bits. For example, 10 gives 40.
 	/// </summary>
-	internal static ulong gyd(ulong _Count)
+	internal static ulong SizeOf4ByteItems(ulong _Count)
 	{
 		if (_Count > 0x3FFFFFFFFFFFFFFF)
-			gfr();
+			ThrowLengthError();
 		return _Count * 4;
 	}
 
@@ -335,7 +335,7 @@ internal partial class Module1
 	/// Builds a multi-line text report for one drive, then recurses into each member drive, so a
 	/// member's own members are listed under it as well.
 	/// </summary>
-	internal static string gyw(IDevice device)
+	internal static string DeviceReport(IDevice device)
 	{
 		string text = "Model: " + device.ModelNumber + "\n";
 		text = text + "Serial: " + device.SerialNumber + "\n";
@@ -367,7 +367,7 @@ internal partial class Module1
 			{
 				// Each member gets the full report layout, including its own partition block and
 				// any nested members.
-				text += gyw(member);
+				text += DeviceReport(member);
 			}
 		}
 		return text;

@@ -87,13 +87,13 @@ internal partial class Module1
 	[ThreadStatic] private static unsafe int* tlsSeverity;
 
 	// std::_Xlength_error.
-	internal static unsafe void gfr()
+	internal static unsafe void ThrowLengthError()
 	{
 		throw new length_error("vector too long");
 	}
 
 	// operator new: the large (aligned) path and the plain one.
-	internal static unsafe void* gfs(ulong n) => (void*)Marshal.AllocHGlobal((IntPtr)(long)n);
+	internal static unsafe void* AllocateLarge(ulong n) => (void*)Marshal.AllocHGlobal((IntPtr)(long)n);
 	internal static unsafe void* @new(ulong n) => (void*)Marshal.AllocHGlobal((IntPtr)(long)n);
 	internal static unsafe void delete(void* p, ulong n) => Marshal.FreeHGlobal((IntPtr)p);
 	internal static unsafe void jaz(ulong p) => Marshal.FreeHGlobal((IntPtr)(long)p);

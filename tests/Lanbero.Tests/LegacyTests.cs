@@ -45,7 +45,7 @@ namespace Lanbero.Tests
             Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
             var volume = new ManagedTDK.Device(XDocument.Parse(Harness.Drives).Root.Elements("Device").First());
 
-            string report = Module1.gyw(volume);
+            string report = Module1.DeviceReport(volume);
 
             // The volume has no partition data, so its block goes straight to its members.
             Assert.StartsWith("Model: Volume\nSerial: VOL\nFirmware: \nLanbero: False\n\nMembers:\n\n", report);
@@ -57,15 +57,15 @@ namespace Lanbero.Tests
         [Fact]
         public unsafe void HelperSizesFollowTheirLimits()
         {
-            Assert.True(Module1.gtw(null, 0) == null);
-            Assert.Equal(40uL, Module1.gyd(10));
+            Assert.True(Module1.Allocate(null, 0) == null);
+            Assert.Equal(40uL, Module1.SizeOf4ByteItems(10));
 
-            var block = Module1.gtw(null, 4);
+            var block = Module1.Allocate(null, 4);
             Assert.True(block != null);
             Module1.delete(block, 128);
 
-            Assert.Throws<std.length_error>(() => Module1.gtw(null, 0x800000000000000));
-            Assert.Throws<std.length_error>(() => Module1.gyd(0x4000000000000000));
+            Assert.Throws<std.length_error>(() => Module1.Allocate(null, 0x800000000000000));
+            Assert.Throws<std.length_error>(() => Module1.SizeOf4ByteItems(0x4000000000000000));
         }
     }
 }
